@@ -36,6 +36,27 @@ public class MathExTests
         Assert.True(bag.SetCapacity(3));
         bag.AddObject("c");
         Assert.Equal(3, bag.GetSize());
+        bag.Init(2);
+        Assert.Equal(0, bag.GetSize());
+        Assert.Null(bag.NextObject());
+        bag.AddObject("a");
+        Assert.Equal(1, bag.GetSize());
+    }
+
+    [Fact]
+    public void ShuffleBagRemovesObjects()
+    {
+        ShuffleBag bag = new ShuffleBag();
+        bag.Init(10);
+        bag.AddObject("a", 3);
+        bag.AddObject("b");
+        bag.AddObject("c");
+        bag.NextObject();
+        bag.RemoveObject("a", 2);
+        bag.RemoveObject("b", 5);
+        bag.RemoveObject("c", 0);
+        Assert.Equal(2, bag.GetSize());
+        Assert.Equal("ac", Round(bag));
     }
 
     [Fact]

@@ -23,6 +23,8 @@ namespace MathExLib
             }
             _capacity = pCapacity;
             _data = new ArrayList();
+            _size = 0;
+            _cursor = -1;
         }
 
         public void AddObject(Object pObj)
@@ -54,8 +56,19 @@ namespace MathExLib
 
         public void RemoveObject(Object pOb, int pQuantity)
         {
-
-
+            if (pQuantity > 0)
+            {
+                for (int i = 0; i < pQuantity; i++)
+                {
+                    _data.Remove(pOb);
+                }
+                _size = _data.Count;
+                _cursor = _size - 1;
+            }
+            else
+            {
+                Console.WriteLine("Error:(quantity < 1)");
+            }
         }
 
         public Object NextObject()
