@@ -73,6 +73,7 @@ public class MathExTests
         Assert.Equal(Enumerable.Range(5, 10), _RandomEx.GetUniqueRandomInts(5, 15, 20).OrderBy(i => i));
         int[] some = _RandomEx.GetUniqueRandomInts(0, 100, 30);
         Assert.Equal(30, some.Distinct().Count(i => i >= 0 && i < 100));
+        Assert.Equal(Enumerable.Range(5, 10), _RandomEx.GetUniqueRandomInts(15, 5, 20).OrderBy(i => i));
     }
 
     [Fact]
@@ -80,5 +81,6 @@ public class MathExTests
     {
         int[] values = _RandomEx.GetUniqueRandomInts(0, 6, 10, new[] { 1, 4 });
         Assert.Equal(new[] { 0, 2, 3, 5 }, values.OrderBy(i => i));
+        Assert.Equal(new[] { 0, 2 }, _RandomEx.GetUniqueRandomInts(3, 0, 5, new[] { 1, 1, 7, 8, 9 }).OrderBy(i => i));
     }
 }

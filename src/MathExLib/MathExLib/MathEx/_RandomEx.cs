@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 namespace MathExLib
 {
     public class _RandomEx
@@ -15,7 +16,7 @@ namespace MathExLib
             for (int i = 0; i < quantity; i++)
             {
                 bool restart = false;
-                array[i] = rand.Next(min, max);
+                array[i] = rand.Next(Math.Min(min, max), Math.Max(min, max));
                 for (int a = i - 1; a >= 0; a--)
                 {
                     if (i != a)
@@ -34,7 +35,7 @@ namespace MathExLib
 
         public static int[] GetUniqueRandomInts(int min, int max, int quantity, int[] excludes)
         {
- 
+            excludes = excludes.Distinct().Where(e => e >= Math.Min(min, max) && e < Math.Max(min, max)).ToArray();
             if (quantity > Math.Abs(max - min)- excludes.Length)
                 quantity = Math.Abs(max - min) - excludes.Length;
 
@@ -44,7 +45,7 @@ namespace MathExLib
             for (int i = 0; i < quantity; i++)
             {
                 bool exclude = false;
-                array[i] = rand.Next(min, max);
+                array[i] = rand.Next(Math.Min(min, max), Math.Max(min, max));
 
                 for (int g = 0; g < excludes.Length; g++)
                 {
