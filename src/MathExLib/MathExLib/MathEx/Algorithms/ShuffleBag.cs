@@ -54,13 +54,13 @@ namespace MathExLib
 
         }
 
-        public void RemoveObject(Object pOb, int pQuantity)
+        public void RemoveObject(Object pObj, int pQuantity)
         {
             if (pQuantity > 0)
             {
                 for (int i = 0; i < pQuantity; i++)
                 {
-                    _data.Remove(pOb);
+                    _data.Remove(pObj);
                 }
                 _size = _data.Count;
                 _cursor = _size - 1;
